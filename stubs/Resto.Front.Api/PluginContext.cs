@@ -8,6 +8,9 @@ namespace Resto.Front.Api
         public static PluginLog Log { get; } = new PluginLog();
     }
 
+    /// <summary>
+    /// Writes each message to standard output after its level.
+    /// </summary>
     public class PluginLog
     {
         public void Info(string message) => Console.WriteLine("INFO " + message);
