@@ -44,12 +44,13 @@ namespace Plugin.Extension.Tests
                 l.Error(new InvalidOperationException("boom"), "failed {Id}", 1);
                 l.Error("failed {Id}", 2);
                 l.Information("done {Id}", 3);
-                l.Write(LogEventLevel.Fatal, "fatal {Id}", 4);
+                l.Write(LogEventLevel.Fatal, new InvalidOperationException("down"), "fatal {Id}", 4);
             });
 
             Assert.Equal(4, lines.Length);
             Assert.StartsWith("ERROR failed 1 System.InvalidOperationException: boom", lines[0]);
-            Assert.Equal(new[] { "ERROR failed 2", "INFO done 3", "WARN fatal 4" }, lines[1..]);
+            Assert.Equal(new[] { "ERROR failed 2", "INFO done 3" }, lines[1..3]);
+            Assert.StartsWith("ERROR fatal 4 System.InvalidOperationException: down", lines[3]);
         }
     }
 }

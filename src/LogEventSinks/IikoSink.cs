@@ -22,14 +22,14 @@ namespace Plugin.Extension.LogEventSinks
         {
             var message = logEvent.RenderMessage(_formatProvider);
 
-            // Only Error, Information and everything else are told apart; an Error that carries an
-            // exception keeps it in the host log.
-            if (logEvent.Level == LogEventLevel.Error
+            // Error and Fatal, Information and everything else are told apart; an Error or Fatal that
+            // carries an exception keeps it in the host log.
+            if (logEvent.Level >= LogEventLevel.Error
                 && logEvent.Exception != null)
             {
                 PluginContext.Log.Error(message, logEvent.Exception);
             }
-            else if (logEvent.Level == LogEventLevel.Error)
+            else if (logEvent.Level >= LogEventLevel.Error)
             {
                 PluginContext.Log.Error(message);
             }
@@ -39,8 +39,7 @@ namespace Plugin.Extension.LogEventSinks
             }
             else
             {
-                // Debug, Verbose and Fatal events also end up here, so they are logged as
-                // warnings.
+                // Debug and Verbose events also end up here, so they are logged as warnings.
                 PluginContext.Log.Warn(message);
             }
         }
