@@ -3,6 +3,9 @@ using System;
 
 namespace Resto.Front.Api
 {
+    /// <summary>
+    /// Hands plugins the front end's log.
+    /// </summary>
     public static class PluginContext
     {
         public static PluginLog Log { get; } = new PluginLog();
